@@ -1,5 +1,6 @@
 using System;
 using SQLite.Net.Attributes;
+using ssCrossUsing.nsHelpers;
 
 namespace LicenseActivationCenter
 {

@@ -15,7 +15,7 @@ namespace LicenseActivationCenter
     /// <summary>
     /// компарер
     /// </summary>
-    readonly IComparer comparer;                
+    IComparer comparer;                         
     /// <summary>
     /// по какому свойству компарим
     /// </summary>
@@ -33,12 +33,7 @@ namespace LicenseActivationCenter
     public PropertyComparer(PropertyDescriptor property, ListSortDirection direction)
     {
       // Compare reads this property from both rows, so it must be a property of T.
-      propertyDescriptor = property;
-      // The property type is known only at run time, so Comparer<>.Default is fetched by
-      // reflection; an int property gets Comparer<int>.Default.
-      Type comparerForPropertyType = typeof(Comparer<>).MakeGenericType(property.PropertyType);
-      comparer = (IComparer)comparerForPropertyType.InvokeMember("Default", BindingFlags.Static | BindingFlags.GetProperty | BindingFlags.Public,null, null, null);
-      SetListSortDirection(direction);
+      SetPropertyAndDirection(property, direction);
     }
     
     /// <summary>
@@ -60,6 +55,10 @@ namespace LicenseActivationCenter
     void SetPropertyDescriptor(PropertyDescriptor descriptor)
     {
       propertyDescriptor = descriptor;
+      // The property type is known only at run time, so Comparer<>.Default is fetched by
+      // reflection; an int property gets Comparer<int>.Default.
+      Type comparerForPropertyType = typeof(Comparer<>).MakeGenericType(descriptor.PropertyType);
+      comparer = (IComparer)comparerForPropertyType.InvokeMember("Default", BindingFlags.Static | BindingFlags.GetProperty | BindingFlags.Public,null, null, null);
     }
     
     /// <summary>
@@ -78,8 +77,7 @@ namespace LicenseActivationCenter
     /// <param name="direction"></param>
     public void SetPropertyAndDirection(PropertyDescriptor descriptor, ListSortDirection direction)
     {
-      // Only the descriptor is replaced and the comparer built in the constructor is kept, so the
-      // new property must have the same type.
+      // The comparer is rebuilt for the new property's type, so any property of T may follow.
       SetPropertyDescriptor(descriptor);
       SetListSortDirection(direction);
     }

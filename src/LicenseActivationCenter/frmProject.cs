@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ssCrossUsing.nsUI;
-using ssCrossUsing.nsType;
 using LicenseActivationCenter.Properties;
 
 namespace LicenseActivationCenter
@@ -376,7 +375,7 @@ namespace LicenseActivationCenter
         private void dataVersion_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             // The null-conditional check covers formatting events that fire before the Status
-            // column exists. The other two grids index the column directly.
+            // column exists, or while rebinding removes the columns.
             if (e.ColumnIndex == dataVersion.Columns["Status"]?.Index)
             {
                 // Only Int32 values are swapped for their display text. Any other value is shown
@@ -469,7 +468,7 @@ namespace LicenseActivationCenter
 
         private void dataRes_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (e.ColumnIndex == dataRes.Columns["Status"].Index)
+            if (e.ColumnIndex == dataRes.Columns["Status"]?.Index)
             {
                 if (dataRes.Rows[e.RowIndex].Cells[e.ColumnIndex].Value is Int32)
                 {
@@ -532,7 +531,7 @@ namespace LicenseActivationCenter
 
         private void dataFn_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (e.ColumnIndex == dataFn.Columns["Status"].Index)
+            if (e.ColumnIndex == dataFn.Columns["Status"]?.Index)
             {
                 if (dataFn.Rows[e.RowIndex].Cells[e.ColumnIndex].Value is Int32)
                 {

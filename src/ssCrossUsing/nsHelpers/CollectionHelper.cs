@@ -139,5 +139,15 @@ namespace ssCrossUsing.nsHelpers
         }
 
         #endregion StringAPI
+
+        /// <summary>
+        /// A date before 1970-01-01, where scuUse's Unix time starts, comes back as 1970-01-01; any
+        /// other date is returned unchanged.
+        /// </summary>
+        public static DateTime Validate(DateTime inDateTime)
+        {
+            DateTime unixStart = new DateTime(1970, 1, 1, 0, 0, 0);
+            return inDateTime < unixStart ? unixStart : inDateTime;
+        }
     }
 }
