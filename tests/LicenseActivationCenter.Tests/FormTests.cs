@@ -134,6 +134,9 @@ namespace LicenseActivationCenter.Tests
             Click(main, "btnNew");
             int id = lacProjects.All().Single().Id;
             Db.sql.Insert(new LacDataObjectResource { ProjectId = id, Category = lacResources.CATEGORY_Version });
+            WhenShown<Form>(f => f.DialogResult = DialogResult.No);
+            Click(main, "btnDelete");
+            Assert.Single(lacProjects.All());
             WhenShown<Form>(f => f.DialogResult = DialogResult.Yes);
             Click(main, "btnDelete");
             Assert.Empty(lacProjects.All());
