@@ -185,6 +185,9 @@ namespace LicenseActivationCenter.Tests
             Assert.Equal("1.1", version.Name);
             Assert.Equal("AAEC", version.Resource);
             Assert.Equal("1 (E: 0, D: 0)", Field<ToolStripLabel>(frm, "lblVersions").Text);
+            WhenShown<Form>(f => f.DialogResult = DialogResult.Yes);
+            Click(frm, "btnDeleteVersion");
+            Assert.Empty(lacResources.All(frm.InputProject.Id));
             frm.Close();
         }
 
@@ -214,6 +217,9 @@ namespace LicenseActivationCenter.Tests
             Click(frm, "btnEditRes");
             Assert.Equal("changed", lacResources.Get(resource.Id).Resource);
             Assert.Equal("1 (E: 1, D: 0)", Field<ToolStripLabel>(frm, "lblResCount").Text);
+            WhenShown<Form>(f => f.DialogResult = DialogResult.Yes);
+            Click(frm, "btnDelRes");
+            Assert.Equal("0 (E: 0, D: 0)", Field<ToolStripLabel>(frm, "lblResCount").Text);
             frm.Close();
         }
 
@@ -249,6 +255,9 @@ namespace LicenseActivationCenter.Tests
             Click(frm, "btnEditFn");
             Assert.Equal(lacResources.STATUS_Disabled, lacResources.All(frm.InputProject.Id, lacResources.CATEGORY_Function).Single().Status);
             Assert.Equal("1 (E: 0, D: 1)", Field<ToolStripLabel>(frm, "lblFnCount").Text);
+            WhenShown<Form>(f => f.DialogResult = DialogResult.Yes);
+            Click(frm, "btnDelFn");
+            Assert.Empty(lacResources.All(frm.InputProject.Id));
             frm.Close();
         }
     }
