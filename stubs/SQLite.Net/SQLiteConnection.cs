@@ -86,13 +86,15 @@ namespace SQLite.Net
             using (var command = Command(sql, args))
             using (var reader = command.ExecuteReader())
             {
+                // Only the selected columns are set; the other properties keep the constructor's values.
+                var selected = Enumerable.Range(0, reader.FieldCount)
+                    .Select(i => columns.FirstOrDefault(c => string.Equals(c.Name, reader.GetName(i), StringComparison.OrdinalIgnoreCase))).ToArray();
                 while (reader.Read())
                 {
                     var item = new T();
-                    for (int i = 0; i < reader.FieldCount; i++)
+                    for (int i = 0; i < selected.Length; i++)
                     {
-                        var p = columns.FirstOrDefault(c => string.Equals(c.Name, reader.GetName(i), StringComparison.OrdinalIgnoreCase));
-                        if (p != null) p.SetValue(item, FromDb(reader.GetValue(i), p.PropertyType), null);
+                        if (selected[i] != null) selected[i].SetValue(item, FromDb(reader.GetValue(i), selected[i].PropertyType), null);
                     }
                     result.Add(item);
                 }
