@@ -392,6 +392,15 @@ namespace LicenseActivationCenter
 
         }
 
+        private void Tabs_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Under Mono a grid on a tab page that was not shown yet rebinds when the page is first
+            // shown and brings back all its generated columns, so the layout is set again here.
+            UpdateVersionsGrid();
+            UpdateResourcesGrid();
+            UpdateFnGrid();
+        }
+
         private void btnNewRes_Click(object sender, EventArgs e)
         {
             LacDataObjectResource drc = new LacDataObjectResource();

@@ -114,6 +114,36 @@ namespace LicenseActivationCenter.Tests
         }
 
         [Fact]
+        public void EditorGridsKeepTheirLayoutWhenTheirTabIsShown()
+        {
+            NewAppPath();
+            Db.Open(LacParams.AppPath + "lac.db");
+            int id = StoredProject().Id;
+            foreach (int category in new[] { lacResources.CATEGORY_Version, lacResources.CATEGORY_Resource, lacResources.CATEGORY_Function })
+                Db.sql.Insert(new LacDataObjectResource { ProjectId = id, Category = category, Name = "n" });
+            var main = new frmMain();
+            main.Show();
+            var headers = new System.Collections.Generic.List<string[]>();
+            WhenShown<frmProject>(f =>
+            {
+                var tabs = Field<TabControl>(f, "Tabs");
+                foreach (var tab in new[] { 1, 2, 3, 1 })
+                {
+                    tabs.SelectedIndex = tab;
+                    var grid = Controls(tabs.SelectedTab).OfType<DataGridView>().Single();
+                    headers.Add(grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText).OrderBy(h => h).ToArray());
+                }
+                f.DialogResult = DialogResult.Cancel;
+            });
+            Click(main, "btnEdit");
+            Assert.Equal(new[] { "Name", "Status", "Uses", "V#" }, headers[0]);
+            Assert.Equal(new[] { "Name", "R#", "Status", "Time" }, headers[1]);
+            Assert.Equal(new[] { "F#", "Name", "Status" }, headers[2]);
+            Assert.Equal(headers[0], headers[3]);
+            main.Close();
+        }
+
+        [Fact]
         public void CancelOnNewAndDeleteLeaveNoProjectOrVersion()
         {
             NewAppPath();
