@@ -2,10 +2,14 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using ssCrossUsing.nsCrossUsing;
 using ssCrossUsing.nsCryptography;
 using ssCrossUsing.nsHelpers;
 using ssCrossUsing.nsLog;
+using ssCrossUsing.nsUI;
 using Xunit;
 
 namespace LicenseActivationCenter.Tests
@@ -60,7 +64,9 @@ namespace LicenseActivationCenter.Tests
         [Fact]
         public void CollectionHelpersKeepAndFindRepeats()
         {
-            Assert.Equal(new[] { 2 }, new[] { 1, 2, 2, 3, 2 }.shuDuplicates().ToArray());
+            var repeats = new[] { 1, 2, 2, 3, 2 }.shuDuplicates();
+            Assert.Single(repeats);
+            Assert.Equal(new[] { 2 }, repeats.ToArray());
             Assert.Equal(new[] { 3, 1, 2 }, new[] { 3, 1, 3, 2, 1 }.shuWithoutDuplicates().ToArray());
             var list = Enumerable.Range(0, 20).ToList();
             list.shuRandomize();
@@ -85,6 +91,13 @@ namespace LicenseActivationCenter.Tests
             Assert.Equal("by name", tree.Search("key"));
             Assert.Equal("three", tree[1]);
 
+            // A search inside a loop over the tree, with the index stale from the last Add.
+            tree.Add(9, "nine");
+            foreach (string value in tree)
+            {
+                Assert.Equal("nine", tree.Search(9));
+            }
+
             var stream = new MemoryStream();
             tree.SaveToStream(stream);
             stream.Position = 0;
@@ -93,6 +106,25 @@ namespace LicenseActivationCenter.Tests
             copy.LoadFromStream(stream);
             Assert.Equal(tree.ToArray(), copy.ToArray());
             Assert.Equal(new[] { "five", "cinq" }, copy.Query(5).ToArray());
+        }
+
+        [Fact]
+        public void HashSearchTreeSearchesWhileAnotherThreadAdds()
+        {
+            // Adds that come between a search's index rebuild and its read lock.
+            for (int round = 0; round < 20; round++)
+            {
+                var tree = new ThuHashSearchTree<int>();
+                var adding = Task.Run(() =>
+                {
+                    for (int i = 0; i < 2000; i++) { tree.Add((uint)i, i); Thread.Yield(); }
+                });
+                while (!adding.IsCompleted)
+                {
+                    Assert.Equal(0, tree.Search(uint.MaxValue));
+                }
+                adding.Wait();
+            }
         }
 
         [Fact]
@@ -107,6 +139,22 @@ namespace LicenseActivationCenter.Tests
             Assert.Equal(1, copy.Search("ONE"));
             copy.LoadFromFile(file + ".missing");
             Assert.Equal(0, copy.Count);
+        }
+
+        [Fact]
+        public void FileDialogsWithoutAMaskShowAllFiles()
+        {
+            string file = Path.GetTempFileName();
+            foreach (var select in new Func<string>[] { () => scuUI.SelectOpenFile("", "", " "), () => scuUI.SelectSaveFile("", "", "") })
+            {
+                TestSupport.WhenShown<Form>(dialog =>
+                {
+                    TestSupport.Controls(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                });
+                Assert.Equal(file, select());
+                file += ".new";
+            }
         }
 
         [Fact]

@@ -54,12 +54,13 @@ namespace ssCrossUsing.nsHelpers
 
         /// <summary>
         /// Yields each value that occurs more than once, one time only. For [1,2,2,3,2] the result
-        /// is [2]. The set of seen items is filled lazily while the result is enumerated.
+        /// is [2]. ToList fills the set of seen items once, here, so the result can be enumerated
+        /// again.
         /// </summary>
         public static IEnumerable<T> shuDuplicates<T>(this IEnumerable<T> source)
         {
             HashSet<T> itemsSeen = new HashSet<T>();
-            return source.Where(item => !itemsSeen.Add(item)).Distinct();
+            return source.Where(item => !itemsSeen.Add(item)).Distinct().ToList();
         }
 
         #endregion Additional Collection Type Operations

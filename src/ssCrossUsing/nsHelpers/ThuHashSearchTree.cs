@@ -65,7 +65,8 @@ namespace ssCrossUsing.nsHelpers
 
         /// <summary>
         /// Recursion is required. LoadFromStream holds the write lock and then calls Clear and Add,
-        /// which take it again, and Query reads Count while holding the read lock.
+        /// which take it again, SaveToStream reads Count while holding the read lock, and a search
+        /// inside a loop over the tree takes the write and read locks under the upgradeable one.
         /// </summary>
         protected ReaderWriterLockSlim FLockSlim = new ReaderWriterLockSlim(LockRecursionPolicy.SupportsRecursion);
 
@@ -142,7 +143,7 @@ namespace ssCrossUsing.nsHelpers
         public void Indexing()
         {
             // This takes the write lock, so Query must call it before entering its read lock. A
-            // read lock cannot be upgraded to a write lock.
+            // read lock cannot be upgraded to a write lock, so GetEnumerator holds an upgradeable one.
             FLockSlim.EnterWriteLock();
             try
             {
@@ -197,7 +198,8 @@ namespace ssCrossUsing.nsHelpers
             FLockSlim.EnterReadLock();
             try
             {
-                int iLevel = Count;
+                // The index, not the item count: an Add since Indexing leaves it shorter.
+                int iLevel = FIndex.Count;
                 if (iLevel == 0) { yield break; }
 
                 int iStart = 0;
@@ -278,7 +280,7 @@ namespace ssCrossUsing.nsHelpers
 
         public IEnumerator<ThuHashSearchTreeValueType> GetEnumerator()
         {
-            FLockSlim.EnterReadLock();
+            FLockSlim.EnterUpgradeableReadLock();
             try
             {
                 foreach (ThuHashSearchTreeItem<ThuHashSearchTreeValueType> item in FItems)
@@ -288,7 +290,7 @@ namespace ssCrossUsing.nsHelpers
             }
             finally
             {
-                FLockSlim.ExitReadLock();
+                FLockSlim.ExitUpgradeableReadLock();
             }
         }
 

@@ -23,28 +23,30 @@ namespace ssCrossUsing.nsUI
         
         public static string SelectSaveFile (string inCaption, string inPath, string inMask, string inFileName = "")
         {
-            var dlg = new SaveFileDialog
+            using (var dlg = new SaveFileDialog
             {
                 Title = string.IsNullOrWhiteSpace (inCaption) ? "Save file" : inCaption,
-                Filter = string.IsNullOrWhiteSpace (inMask) ? "*.*" : inMask,
+                Filter = string.IsNullOrWhiteSpace (inMask) ? "All files (*.*)|*.*" : inMask,
                 FileName = inFileName,
                 InitialDirectory = inPath
-            };
-
-            // Returns an empty string when the dialog is cancelled. Callers should check for it.
-            return dlg.ShowDialog () == DialogResult.OK ? dlg.FileName : string.Empty;
+            })
+            {
+                // Returns an empty string when the dialog is cancelled. Callers should check for it.
+                return dlg.ShowDialog () == DialogResult.OK ? dlg.FileName : string.Empty;
+            }
         }
         public static string SelectOpenFile (string inCaption, string inPath, string inMask)
         {
-            var dlg = new OpenFileDialog 
+            using (var dlg = new OpenFileDialog 
             {
                 Title = string.IsNullOrWhiteSpace (inCaption) ? "Open file" : inCaption,
-                Filter = string.IsNullOrWhiteSpace (inMask) ? "*.*" : inMask,
+                Filter = string.IsNullOrWhiteSpace (inMask) ? "All files (*.*)|*.*" : inMask,
                 InitialDirectory = inPath,
                 ReadOnlyChecked = true
-            };
-
-            return dlg.ShowDialog() == DialogResult.OK ? dlg.FileName : string.Empty;
+            })
+            {
+                return dlg.ShowDialog() == DialogResult.OK ? dlg.FileName : string.Empty;
+            }
         }
     }
 }
