@@ -187,11 +187,12 @@ namespace LicenseActivationCenter
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // Enter in the comments box adds a line break instead of triggering AcceptButton (OK).
+            // Enter in the comments box puts a line break at the caret instead of triggering
+            // AcceptButton (OK).
             // In every other control Enter still closes the dialog.
             if (keyData == Keys.Return && edtComments.Focused)
             {
-                edtComments.AppendText(Environment.NewLine);
+                edtComments.SelectedText = Environment.NewLine;
                 return true;
             }
 
