@@ -239,7 +239,7 @@ namespace LicenseActivationCenter
             // Versions, resources and functions all share one object type and differ only by
             // category: 0 for versions, 1 for resources and 3 for functions. The add handlers set
             // the matching Category, so a row created here lands in the right grid.
-            List<LacDataObjectResource> resources = lacResources.All(InputProject.Id, 0, -1).OrderByDescending(r => r.CreationTime).ToList();
+            List<LacDataObjectResource> resources = lacResources.All(InputProject.Id, lacResources.CATEGORY_Version, -1).OrderByDescending(r => r.CreationTime).ToList();
             dataVersion.DataSource = resources;
 
             // Binding generates one column per public property. Hiding them all first leaves only
@@ -257,15 +257,15 @@ namespace LicenseActivationCenter
 
             // Only status 0 counts as enabled and only 1 as disabled. Rows with any other status
             // appear in the total but in neither count, so E + D can be less than the row count.
-            int nCountEnabled = resources.Count(v2 => (v2.Status == 0));
-            int nCountDisabled = resources.Count(v2 => (v2.Status == 1));
+            int nCountEnabled = resources.Count(v2 => (v2.Status == lacResources.STATUS_Enabled));
+            int nCountDisabled = resources.Count(v2 => (v2.Status == lacResources.STATUS_Disabled));
 
             lblVersions.Text = String.Format("{0} (E: {1}, D: {2})", dataVersion.RowCount, nCountEnabled, nCountDisabled);
         }
 
         private void UpdateResourcesGrid()
         {
-            List<LacDataObjectResource> resources = lacResources.All(InputProject.Id, 1, -1);
+            List<LacDataObjectResource> resources = lacResources.All(InputProject.Id, lacResources.CATEGORY_Resource, -1);
             dataRes.DataSource = resources;
 
             foreach (DataGridViewColumn col in dataRes.Columns) col.Visible = false;
@@ -275,15 +275,15 @@ namespace LicenseActivationCenter
             dataRes_hvc("UpdateTime", "Time", 2, DataGridViewAutoSizeColumnMode.AllCells);
             dataRes_hvc("Name", "Name", 3, DataGridViewAutoSizeColumnMode.Fill);
 
-            int nCountEnabled = resources.Count(v => (v.Status == 0));
-            int nCountDisabled = resources.Count(v => (v.Status == 1));
+            int nCountEnabled = resources.Count(v => (v.Status == lacResources.STATUS_Enabled));
+            int nCountDisabled = resources.Count(v => (v.Status == lacResources.STATUS_Disabled));
 
             lblResCount.Text = String.Format("{0} (E: {1}, D: {2})", dataRes.RowCount, nCountEnabled, nCountDisabled);
         }
 
         private void UpdateFnGrid()
         {
-            List<LacDataObjectResource> resources = lacResources.All(InputProject.Id, 3, -1).OrderByDescending(f => f.CreationTime).ToList();
+            List<LacDataObjectResource> resources = lacResources.All(InputProject.Id, lacResources.CATEGORY_Function, -1).OrderByDescending(f => f.CreationTime).ToList();
             dataFn.DataSource = resources;
 
             foreach (DataGridViewColumn col in dataFn.Columns) col.Visible = false;
@@ -292,8 +292,8 @@ namespace LicenseActivationCenter
             dataFn_hvc("Status", "Status", 1, DataGridViewAutoSizeColumnMode.AllCells);
             dataFn_hvc("Name", "Name", 2, DataGridViewAutoSizeColumnMode.Fill);
 
-            int nCountEnabled = resources.Count(v => (v.Status == 0));
-            int nCountDisabled = resources.Count(v => (v.Status == 1));
+            int nCountEnabled = resources.Count(v => (v.Status == lacResources.STATUS_Enabled));
+            int nCountDisabled = resources.Count(v => (v.Status == lacResources.STATUS_Disabled));
 
             lblFnCount.Text = String.Format("{0} (E: {1}, D: {2})", dataFn.RowCount, nCountEnabled, nCountDisabled);
         }
@@ -302,15 +302,15 @@ namespace LicenseActivationCenter
         {
             frmNewResource frm = new frmNewResource();
             frm.Text = "New Version";
-            frm.eCategory.SelectedIndex = 0;
+            frm.eCategory.SelectedIndex = lacResources.CATEGORY_Version;
             frm.eCategory.Enabled = false;
-            frm.eDataType.SelectedIndex = 1;
+            frm.eDataType.SelectedIndex = lacResources.DATATYPE_base64;
             frm.eDataType.Enabled = false;
-            frm.eStatus.SelectedIndex = 0;
+            frm.eStatus.SelectedIndex = lacResources.STATUS_Enabled;
 
             LacDataObjectResource drc = new LacDataObjectResource();
-            drc.Category = 0;
-            drc.DataType = 1;
+            drc.Category = lacResources.CATEGORY_Version;
+            drc.DataType = lacResources.DATATYPE_base64;
             drc.ProjectId = InputProject.Id;
             frm.DataObjectResource = drc;
 
@@ -350,9 +350,9 @@ namespace LicenseActivationCenter
 
             frmNewResource frm = new frmNewResource();
             frm.Text = "Edit Version";
-            frm.eCategory.SelectedIndex = 0;
+            frm.eCategory.SelectedIndex = lacResources.CATEGORY_Version;
             frm.eCategory.Enabled = false;
-            frm.eDataType.SelectedIndex = 1;
+            frm.eDataType.SelectedIndex = lacResources.DATATYPE_base64;
             frm.eDataType.Enabled = false;
             frm.eName.Text = drc.Name;
             // A version's data type is fixed at 1, so its content is not shown. Only its base64
@@ -405,29 +405,29 @@ namespace LicenseActivationCenter
         private void btnNewRes_Click(object sender, EventArgs e)
         {
             LacDataObjectResource drc = new LacDataObjectResource();
-            drc.Category = 1;
+            drc.Category = lacResources.CATEGORY_Resource;
             drc.ProjectId = InputProject.Id;
 
             frmNewResource frm = new frmNewResource();
             // Name suggestions are offered only when creating a resource.
             frm.eName.AutoCompleteCustomSource = HintNames;
             frm.Text = "New Resource";
-            frm.eCategory.SelectedIndex = 1;
+            frm.eCategory.SelectedIndex = lacResources.CATEGORY_Resource;
             frm.eCategory.Enabled = false;
-            frm.eDataType.SelectedIndex = 0;
+            frm.eDataType.SelectedIndex = lacResources.DATATYPE_string;
             frm.eDataType.Enabled = true;
-            frm.eStatus.SelectedIndex = 0;
+            frm.eStatus.SelectedIndex = lacResources.STATUS_Enabled;
             frm.DataObjectResource = drc;
 
             if (frm.ShowDialog() != DialogResult.OK) return;
 
             drc.DataType = frm.eDataType.SelectedIndex;
             drc.Name = frm.eName.Text.Trim();
-            drc.UpdateTime = System.DateTime.Now;
+            drc.UpdateTime = DateTime.Now;
             drc.Status = frm.eStatus.SelectedIndex;
             // For a non-zero data type the text box is not copied into Resource, so any content
             // must already be on the object held by the dialog.
-            if (drc.DataType == 0) drc.Resource = frm.eData.Text;
+            if (drc.DataType == lacResources.DATATYPE_string) drc.Resource = frm.eData.Text;
 
             Db.sql.Insert(drc);
             UpdateResourcesGrid();
@@ -455,7 +455,7 @@ namespace LicenseActivationCenter
 
             frmNewResource frm = new frmNewResource();
             frm.Text = "Edit Resource";
-            frm.eCategory.SelectedIndex = 1;
+            frm.eCategory.SelectedIndex = lacResources.CATEGORY_Resource;
             frm.eCategory.Enabled = false;
             frm.eDataType.SelectedIndex = drc.DataType;
             frm.eDataType.Enabled = true;
@@ -464,12 +464,12 @@ namespace LicenseActivationCenter
             frm.DataObjectResource = drc;
             // Only data type 0 holds text the user can edit in place. For other types the box
             // shows just the size, which is why Resource is read back only when DataType is 0.
-            frm.eData.Text = (drc.DataType == 0) ? drc.Resource : String.Format("Data size (base64): {0}", drc.Resource.Length);
+            frm.eData.Text = (drc.DataType == lacResources.DATATYPE_string) ? drc.Resource : String.Format("Data size (base64): {0}", drc.Resource.Length);
             if (frm.ShowDialog() != DialogResult.OK) return;
 
             drc.UpdateTime = DateTime.Now;
             drc.Name = frm.eName.Text.Trim();
-            if (drc.DataType == 0) drc.Resource = frm.eData.Text;
+            if (drc.DataType == lacResources.DATATYPE_string) drc.Resource = frm.eData.Text;
             drc.Status = frm.eStatus.SelectedIndex;
             Db.sql.Update(drc);
 
