@@ -14,16 +14,16 @@ namespace ssCrossUsing.nsCryptography
 
             // Hashes the UTF-16 bytes of the text with 64-bit arithmetic, so the products are not
             // truncated to 32 bits. The shift steps afterwards further mix the bits.
-            ulong initial = System.Text.Encoding.Unicode.GetBytes(inText).Aggregate(FNV_offset_basis,
+            ulong hash = Encoding.Unicode.GetBytes(inText).Aggregate(FNV_offset_basis,
                 (current, b) => (current ^ b) * FNV_prime);
 
-            ulong temp1 = initial + (initial << 13);
-            ulong temp2 = temp1 ^ (temp1 >> 7);
-            ulong temp3 = temp2 + (temp2 << 3);
-            ulong temp4 = temp3 ^ (temp3 >> 17);
-            ulong temp5 = temp4 + (temp4 << 5);
+            hash += hash << 13;
+            hash ^= hash >> 7;
+            hash += hash << 3;
+            hash ^= hash >> 17;
+            hash += hash << 5;
 
-            return temp5;
+            return hash;
         }
 
         public static UInt32 IntFromString(string inText)
