@@ -28,9 +28,9 @@ namespace ssCrossUsing.nsHelpers
             // order. Each position is swapped with a random index anywhere in the list, and the
             // list is changed in place.
             Random rnd = new Random((int)DateTime.Now.Ticks);
-            for (int i = 0; i < list.Count(); i++)
+            for (int i = 0; i < list.Count; i++)
             {
-                int rand = rnd.Next(0, list.Count());
+                int rand = rnd.Next(0, list.Count);
                 T fTmpItem = list[i];
                 list[i] = list[rand];
                 list[rand] = fTmpItem;

@@ -110,7 +110,7 @@ namespace ssCrossUsing.nsHelpers
                 FLockSlim.EnterReadLock();
                 try
                 {
-                    return FItems.Count();
+                    return FItems.Count;
                 }
                 finally
                 {

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Text;
 using System.Collections.Concurrent;
 using System.Threading;
@@ -58,7 +57,7 @@ namespace ssCrossUsing.nsLog
             Add(string.Format(inText, args));
         }
 
-        public void SaveToFile(string inFileName, System.Text.Encoding inCharSet = null, bool inAppendFile = false)
+        public void SaveToFile(string inFileName, Encoding inCharSet = null, bool inAppendFile = false)
         {
             FWaitMutex.WaitOne();
             try
@@ -116,7 +115,7 @@ namespace ssCrossUsing.nsLog
                 FWaitMutex.WaitOne();
                 try
                 {
-                    return FLog.Count();
+                    return FLog.Count;
                 }
                 finally
                 {
