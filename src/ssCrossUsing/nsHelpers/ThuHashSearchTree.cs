@@ -199,19 +199,19 @@ namespace ssCrossUsing.nsHelpers
             try
             {
                 // The index, not the item count: an Add since Indexing leaves it shorter.
-                int iLevel = FIndex.Count;
-                if (iLevel == 0) { yield break; }
+                int iEnd = FIndex.Count;
+                if (iEnd == 0) { yield break; }
 
                 int iStart = 0;
-                int iMax = iLevel;
+                int iMax = iEnd;
 
-                iLevel--;
+                iEnd--;
                 // The loop narrows the range until the bounds are adjacent or equal. Keys below
-                // inKey stay at or left of iStart, and keys above it stay at or right of iLevel.
+                // inKey stay at or left of iStart, and keys above it stay at or right of iEnd.
                 // Both ends are then checked.
-                while (iLevel - iStart > 1)
+                while (iEnd - iStart > 1)
                 {
-                    int iMiddle = (iStart + iLevel) / 2;
+                    int iMiddle = (iStart + iEnd) / 2;
                     
                     if (inKey >= FIndex[iMiddle].Key)
                     {
@@ -219,15 +219,15 @@ namespace ssCrossUsing.nsHelpers
                     }
                     else
                     {
-                        iLevel = iMiddle;
+                        iEnd = iMiddle;
                     }
                 }
 
-                if (inKey == FIndex[iLevel].Key)
+                if (inKey == FIndex[iEnd].Key)
                 {
                     // Walks back to the first item with this key, then yields every equal
                     // neighbour. For keys [3,5,5,5,8] and inKey 5, items 1 to 3 are returned.
-                    int i = iLevel;
+                    int i = iEnd;
                     for (; i - 1 >= 0; i--)
                     {
                         if (inKey != FIndex[i - 1].Key)
